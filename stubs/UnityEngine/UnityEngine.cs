@@ -1,5 +1,5 @@
-// A plain stand-in for the Unity engine, written from the scripts' calls: 2D, no rendering, no physics
-// beyond what is said here. Members marked "host" are for the start that drives it.
+// A plain stand-in for the Unity engine, written from the scripts' calls: 2D, no rendering, physics only as
+// velocity moving a body. Members marked "host" are for the start that drives it.
 using System.Reflection;
 
 namespace UnityEngine;
