@@ -56,6 +56,8 @@ public class Program
         finish.nesne = objects["banner"];
         finish.levelname = "level2";
         Add<exitt>("exit");
+        foreach (var o in objects.Values)
+            o.SendMessage("Start");
     }
 
     public static void Frame()
@@ -89,7 +91,7 @@ public class Program
         }
     }
 
-    public static float Motor(string name) => objects[name].GetComponent<WheelJoint2D>().motor.motorSpeed;
+    public static float Motor(string name) => objects[name].GetComponent<WheelJoint2D>().motor is { maxMotorTorque: > 0 } m ? m.motorSpeed : 0;
 
     public static void Main()
     {

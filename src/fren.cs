@@ -10,7 +10,8 @@ public class fren : MonoBehaviour {
     private JointMotor2D jointMotor2;
     // Use this for initialization
     void Start() {
-
+        jointMotor = wheel.motor;
+        jointMotor2 = wheel2.motor;
     }
     void OnMouseUp()
     {

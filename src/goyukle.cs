@@ -11,6 +11,11 @@ public class goyukle : MonoBehaviour {
     public float azhız;
     private JointMotor2D jointMotor;
     private JointMotor2D jointMotor2;
+    void Start()
+    {
+        jointMotor = wheel.motor;
+        jointMotor2 = wheel2.motor;
+    }
     void OnMouseDrag()
     {
         rüzgar.SetActive(true);

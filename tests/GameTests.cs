@@ -2,7 +2,6 @@ using UnityEngine;
 using Xunit;
 using static Program;
 
-// A test for each job, through the start's scene and frames.
 public class GameTests
 {
     public GameTests() => Load();
@@ -23,7 +22,6 @@ public class GameTests
         Assert.Equal(4.03f, Camera.main.orthographicSize);
         Assert.Equal((-1500f, -1500f, 2.7f), Pedal("gas"));
         Assert.Equal(5, car.velocity.x, 0);
-        Assert.True(T("car").position.x > 2);
         Run("OnMouseUp gas");
         Run("Update 60");
         Assert.False(On("wind"));

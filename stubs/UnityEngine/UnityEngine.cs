@@ -134,12 +134,12 @@ public class Rigidbody2D : Component
 
 public struct JointMotor2D
 {
-    public float motorSpeed;
+    public float motorSpeed, maxMotorTorque;
 }
 
 public class WheelJoint2D : Component
 {
-    public JointMotor2D motor;
+    public JointMotor2D motor = new() { maxMotorTorque = 10000 };
 }
 
 public static class PlayerPrefs
