@@ -14,10 +14,7 @@ public GameObject qqq;
     {
         
         qqq.SetActive(true);
-		Vector3 a, b;
         // Reuses the depth from the press, keeping the object on its plane.
-        a = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
-        b= Camera.main.ScreenToWorldPoint(a) + offset;
-        transform.position = b;
+        transform.position = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z)) + offset;
     }
 }
